@@ -1,0 +1,9 @@
+// SHELL: to be written.
+using System.Windows.Forms;
+
+namespace Butiga
+{
+    public partial class FrmOnama : Form
+    {
+    }
+}
