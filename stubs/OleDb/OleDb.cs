@@ -21,6 +21,7 @@ namespace System.Data.OleDb
         {
             SqliteFunction.RegisterFunction(typeof(JetLen));
             SqliteFunction.RegisterFunction(typeof(JetDatePart));
+            SqliteFunction.RegisterFunction(typeof(JetDateValue));
         }
 
         public OleDbConnection(string veza)
@@ -234,6 +235,16 @@ namespace System.Data.OleDb
                 throw new NotSupportedException("DatePart " + a[0]);
             if (a[1] == null || a[1] is DBNull) return DBNull.Value;
             return DateTime.Parse(a[1].ToString(), CultureInfo.InvariantCulture).Year;
+        }
+    }
+
+    [SqliteFunction(Name = "datevalue", Arguments = 1, FuncType = FunctionType.Scalar)]
+    class JetDateValue : SqliteFunction
+    {
+        public override object Invoke(object[] a)
+        {
+            if (a[0] == null || a[0] is DBNull) return DBNull.Value;
+            return DateTime.Parse(a[0].ToString(), CultureInfo.InvariantCulture).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
     }
 }
