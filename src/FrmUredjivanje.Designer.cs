@@ -497,6 +497,7 @@ namespace Butiga
             // 
             // timerKopija
             // 
+            this.timerKopija.Enabled = true;
             this.timerKopija.Interval = 1000;
             this.timerKopija.Tick += new System.EventHandler(this.timerKopija_Tick);
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Data.OleDb;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -354,8 +355,31 @@ namespace Butiga
             catch { }
         }
 
+        /// <summary>
+        /// Copies the database beside itself under today's date and records the date; the timer
+        /// asks again only after seven days, even when the copy fails.
+        /// </summary>
         private void buttonKopija_Click(object sender, EventArgs e)
         {
+            Klasa.DatumKopije = DateTime.Now.Date;
+            string mapa = System.Environment.CurrentDirectory.ToString();
+            string kopija = mapa + "\\Butiga" + DateTime.Now.ToString("yyyyMMdd") + ".mdb";
+            try
+            {
+                File.Copy(mapa + "\\Butiga.mdb", kopija, true);
+                using (OleDbConnection veza = new OleDbConnection(Klasa.Veza))
+                {
+                    OleDbCommand cmd = new OleDbCommand("Update Konfig Set DatumKopije=?", veza);
+                    cmd.Parameters.AddWithValue("@DatumKopije", Klasa.DatumKopije);
+                    veza.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                MessageBox.Show("Kopija baze: " + kopija);
+            }
+            catch
+            {
+                MessageBox.Show("Greška kopiranja baze");
+            }
         }
 
         private void timerKopija_Tick(object sender, EventArgs e)
