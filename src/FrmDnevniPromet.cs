@@ -1,9 +1,12 @@
-// SHELL: to be written.
-using System.Windows.Forms;
-
 namespace Butiga
 {
-    public partial class FrmDnevniPromet : Form
+    /// <summary>Per day and payment method, the amount.</summary>
+    public partial class FrmDnevniPromet : FrmPregled
     {
+        public FrmDnevniPromet()
+        {
+            Naslov("Dnevni promet");
+            Upit = "Select DateValue(Datum) AS Dan, Sredstvo, Sum(Iznos) AS Iznos from Racuni where Datum >= ? and Datum < ? GROUP BY DateValue(Datum), Sredstvo ORDER BY DateValue(Datum), Sredstvo";
+        }
     }
 }

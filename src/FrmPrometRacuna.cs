@@ -1,9 +1,12 @@
-// SHELL: to be written.
-using System.Windows.Forms;
-
 namespace Butiga
 {
-    public partial class FrmPrometRacuna : Form
+    /// <summary>Per receipt, its date, payment method and amount.</summary>
+    public partial class FrmPrometRacuna : FrmPregled
     {
+        public FrmPrometRacuna()
+        {
+            Naslov("Promet po računima");
+            Upit = "Select Racun, Min(Datum) AS Datum, Sredstvo, Sum(Iznos) AS Iznos from Racuni where Datum >= ? and Datum < ? GROUP BY Racun, Sredstvo ORDER BY Min(Datum)";
+        }
     }
 }
