@@ -200,12 +200,13 @@ namespace System.Data.OleDb
 
         /// <summary>
         /// Without an OleDbCommandBuilder there are no insert, update or delete commands, and the
-        /// update throws as the framework's does.
+        /// update throws as the framework's does. A row is found by its key alone: dates are
+        /// stored as text, so comparing every column would miss a row whose date a parameter wrote.
         /// </summary>
         public int Update(DataTable tablica)
         {
             using (var a = new SqliteDataAdapter(SelectCommand.Sqlite()))
-            using (var b = Graditelj ? new SqliteCommandBuilder(a) : null)
+            using (var b = Graditelj ? new SqliteCommandBuilder(a) { ConflictOption = ConflictOption.OverwriteChanges } : null)
                 return a.Update(tablica);
         }
 
