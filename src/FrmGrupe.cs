@@ -1,9 +1,11 @@
-// SHELL: to be written.
-using System.Windows.Forms;
-
 namespace Butiga
 {
-    public partial class FrmGrupe : Form
+    public partial class FrmGrupe : FrmTablica
     {
+        public FrmGrupe()
+        {
+            InitializeComponent();
+            Tablica = "Grupe";
+        }
     }
 }

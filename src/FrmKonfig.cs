@@ -1,9 +1,18 @@
-// SHELL: to be written.
-using System.Windows.Forms;
-
 namespace Butiga
 {
-    public partial class FrmKonfig : Form
+    public partial class FrmKonfig : FrmTablica
     {
+        public FrmKonfig()
+        {
+            InitializeComponent();
+            Tablica = "Konfig";
+            Skriveni = new[] { "KonfigID", "BD" };
+            StupacOib = "OibFirme";
+        }
+
+        protected override void Spremljeno()
+        {
+            Klasa.Konfiguracija();
+        }
     }
 }

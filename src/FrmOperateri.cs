@@ -1,9 +1,12 @@
-// SHELL: to be written.
-using System.Windows.Forms;
-
 namespace Butiga
 {
-    public partial class FrmOperateri : Form
+    public partial class FrmOperateri : FrmTablica
     {
+        public FrmOperateri()
+        {
+            InitializeComponent();
+            Tablica = "Operateri";
+            StupacOib = "Oib";
+        }
     }
 }

@@ -1,9 +1,12 @@
-// SHELL: to be written.
 using System.Windows.Forms;
 
 namespace Butiga
 {
     public partial class FrmPomoc : Form
     {
+        public FrmPomoc()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -1,9 +1,11 @@
-// SHELL: to be written.
-using System.Windows.Forms;
-
 namespace Butiga
 {
-    public partial class FrmPorezi : Form
+    public partial class FrmPorezi : FrmTablica
     {
+        public FrmPorezi()
+        {
+            InitializeComponent();
+            Tablica = "Porezi";
+        }
     }
 }

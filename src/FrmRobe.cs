@@ -1,9 +1,11 @@
-// SHELL: to be written.
-using System.Windows.Forms;
-
 namespace Butiga
 {
-    public partial class FrmRobe : Form
+    public partial class FrmRobe : FrmTablica
     {
+        public FrmRobe()
+        {
+            InitializeComponent();
+            Tablica = "Robe";
+        }
     }
 }

@@ -1,9 +1,11 @@
-// SHELL: to be written.
-using System.Windows.Forms;
-
 namespace Butiga
 {
-    public partial class FrmSredstvaPlacanja : Form
+    public partial class FrmSredstvaPlacanja : FrmTablica
     {
+        public FrmSredstvaPlacanja()
+        {
+            InitializeComponent();
+            Tablica = "Sredstva";
+        }
     }
 }

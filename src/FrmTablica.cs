@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Windows.Forms;
+
+namespace Butiga
+{
+    /// <summary>
+    /// Editor of one table: the grid shows Select * from Tablica, Spremi writes the rows added,
+    /// changed and deleted, Kraj closes. A named editor sets Tablica, the columns it hides, the
+    /// OIB column it checks and what follows a save.
+    /// </summary>
+    public partial class FrmTablica : Form
+    {
+        protected string Tablica = "";
+        protected string[] Skriveni = { };
+        protected string StupacOib = "";
+        OleDbConnection Konekt;
+        OleDbDataAdapter Adapter;
+        DataTable Podaci;
+
+        public FrmTablica()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmTablica_Load(object sender, EventArgs e)
+        {
+            Puni();
+        }
+
+        void Puni()
+        {
+            Podaci = new DataTable();
+            using (Konekt = new OleDbConnection(Klasa.Veza))
+            {
+                Adapter = new OleDbDataAdapter("Select * from " + Tablica, Konekt);
+                new OleDbCommandBuilder(Adapter);
+                Adapter.Fill(Podaci);
+            }
+            Dg1.DataSource = Podaci;
+            foreach (string s in Skriveni)
+                Dg1.Columns[s].Visible = false;
+        }
+
+        private void buttonSpremi_Click(object sender, EventArgs e)
+        {
+            Dg1.EndEdit();
+            BindingContext[Podaci].EndCurrentEdit();
+            // An empty OIB is let through (not entered yet); any other must pass the check digit.
+            if (StupacOib != "")
+                foreach (DataRow r in Podaci.Rows)
+                    if ((r.RowState == DataRowState.Added || r.RowState == DataRowState.Modified)
+                        && r[StupacOib].ToString() != "" && !Klasa.ProvjeraOiba(r[StupacOib].ToString()))
+                    {
+                        MessageBox.Show("Neispravan OIB: " + r[StupacOib]);
+                        return;
+                    }
+            try
+            {
+                using (Konekt = new OleDbConnection(Klasa.Veza))
+                {
+                    Adapter.SelectCommand.Connection = Konekt;
+                    Adapter.Update(Podaci);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Greška spremanja: " + ex.Message);
+                return;
+            }
+            Spremljeno();
+            Puni();
+        }
+
+        /// <summary>What a named editor does after the rows are saved.</summary>
+        protected virtual void Spremljeno() { }
+
+        private void buttonKraj_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
