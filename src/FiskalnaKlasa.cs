@@ -421,10 +421,10 @@ namespace Butiga
 
 
             }
-            if (Odgovor != null)
+            // A response with no JIR (the CIS refused the receipt) is recorded as a failed attempt,
+            // with its error code and message, as when no response came.
+            if (Odgovor != null && !string.IsNullOrWhiteSpace(sjir))
             {
-                // A response with no JIR falls through to the final return. No row is written, and
-                // the caller gets ";protection code" with no message shown.
                 if (!string.IsNullOrWhiteSpace(sjir))
                 {
                     povrat = sjir + ";" + sZastKod;
@@ -652,9 +652,9 @@ namespace Butiga
 
 
             }
-            // A parsed response with an empty JIR skips recording and falls through to the final
-            // return of ";protection code".
-            if (Odgovor != null)
+            // A parsed response with an empty JIR (the CIS refused the receipt) is recorded as a
+            // failed attempt, with its error code and message, as when no response came.
+            if (Odgovor != null && !string.IsNullOrWhiteSpace(sjir))
             {
                 if (!string.IsNullOrWhiteSpace(sjir))
                 {
@@ -946,7 +946,7 @@ namespace Butiga
 
         /// <summary>
         /// Double-based version of ZapisPropalihPokusaja, used by FiskalniRacun. Only the total is
-        /// stored, with no base, rate or VAT columns. The UUID goes to a column named UiID.
+        /// stored, with no base, rate or VAT columns. The UUID goes to the UuID column.
         /// </summary>
         private static void FiskalniZapisPropalihPokusaja(string brojracuna, DateTime vrijemeizdavanja, string prostor, string blagajna, string blagajnik, double iznos, string uuid, string zastKod, string jir, string sifragreske, string porukagreske, DateTime vrijemezahtjeva, string BrojParagona)
         {
@@ -954,7 +954,7 @@ namespace Butiga
             {
                 // The column and value order must match the Add order, because OleDb binds
                 // parameters by position.
-                string upitRacun2 = "Insert into PROPALI(BrojRacuna, VrijemeIzdavanja,Prostor, Blagajna,Blagajnik,Iznos,UiID,ZastKod,JIR,SifraGreske,PorukaGreske,VrijemeZahtjeva,VrijemeOdgovora,BrojParagona)  Values( @BrojRacuna, @VrijemeIzdavanja,@Prostor, @Blagajna,@Blagajnik,@Iznos,@UiID,@ZastKod,@JIR,@SifraGreske,@PorukaGreske,@VrijemeZahtjeva,@VrijemeOdgovora,@BrojParagona)";
+                string upitRacun2 = "Insert into PROPALI(BrojRacuna, VrijemeIzdavanja,Prostor, Blagajna,Blagajnik,Iznos,UuID,ZastKod,JIR,SifraGreske,PorukaGreske,VrijemeZahtjeva,VrijemeOdgovora,BrojParagona)  Values( @BrojRacuna, @VrijemeIzdavanja,@Prostor, @Blagajna,@Blagajnik,@Iznos,@UuID,@ZastKod,@JIR,@SifraGreske,@PorukaGreske,@VrijemeZahtjeva,@VrijemeOdgovora,@BrojParagona)";
                 OleDbCommand INSERTUPIT = new OleDbCommand(upitRacun2, Veza);
 
 
@@ -964,7 +964,7 @@ namespace Butiga
                 INSERTUPIT.Parameters.Add("@Blagajna", OleDbType.Char);
                 INSERTUPIT.Parameters.Add("@Blagajnik", OleDbType.Char);
                 INSERTUPIT.Parameters.Add("@Iznos", OleDbType.Currency);
-                INSERTUPIT.Parameters.Add("@UiID", OleDbType.Char);
+                INSERTUPIT.Parameters.Add("@UuID", OleDbType.Char);
                 INSERTUPIT.Parameters.Add("@ZastKod", OleDbType.Char);
                 INSERTUPIT.Parameters.Add("@JIR", OleDbType.Char);
                 INSERTUPIT.Parameters.Add("@SifraGreske", OleDbType.Char);
@@ -985,7 +985,7 @@ namespace Butiga
                 INSERTUPIT.Parameters["@Blagajna"].Value = blagajna;
                 INSERTUPIT.Parameters["@Blagajnik"].Value = blagajnik;
                 INSERTUPIT.Parameters["@Iznos"].Value = iznos;
-                INSERTUPIT.Parameters["@UiID"].Value = uuid;
+                INSERTUPIT.Parameters["@UuID"].Value = uuid;
                 INSERTUPIT.Parameters["@ZastKod"].Value = zastKod;
                 INSERTUPIT.Parameters["@JIR"].Value = jir;
                 INSERTUPIT.Parameters["@SifraGreske"].Value = sifragreske;
