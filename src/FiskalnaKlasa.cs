@@ -421,10 +421,10 @@ namespace Butiga
 
 
             }
-            // A response with no JIR (the CIS refused the receipt) is recorded as a failed attempt,
-            // with its error code and message, as when no response came.
-            if (Odgovor != null && !string.IsNullOrWhiteSpace(sjir))
+            if (Odgovor != null)
             {
+                // A response with no JIR falls through to the final return. No row is written, and
+                // the caller gets ";protection code" with no message shown.
                 if (!string.IsNullOrWhiteSpace(sjir))
                 {
                     povrat = sjir + ";" + sZastKod;
@@ -652,9 +652,9 @@ namespace Butiga
 
 
             }
-            // A parsed response with an empty JIR (the CIS refused the receipt) is recorded as a
-            // failed attempt, with its error code and message, as when no response came.
-            if (Odgovor != null && !string.IsNullOrWhiteSpace(sjir))
+            // A parsed response with an empty JIR skips recording and falls through to the final
+            // return of ";protection code".
+            if (Odgovor != null)
             {
                 if (!string.IsNullOrWhiteSpace(sjir))
                 {

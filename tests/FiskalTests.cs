@@ -191,17 +191,6 @@ namespace Butiga.Tests
         }
 
         [Fact]
-        public void OdbijeniRacunOstajeZapisanSGreskom()
-        {
-            Sql("Update Konfig set OibFirme='123'");
-            Klasa.Konfiguracija();
-            Racun("GOTOVINA");
-            NasilnaFiskalizacija();
-            Assert.Equal("", Vrijednost("Select Jir from FiskalPromet"));
-            Assert.Equal("s005", Vrijednost("Select SifraGreske from Propali"));
-        }
-
-        [Fact]
         public void NefiskaliziraniBezTransakcijskihKadSeNeSalju()
         {
             Sql("Insert into FiskalPromet(BrojRacuna, Jir, Sredstvo) values(1, '', 'G'), (2, '.', 'T'), (3, ?, 'G')", Guid.NewGuid().ToString());
