@@ -1,10 +1,12 @@
-// SHELL: to be written.
 using System.Windows.Forms;
 
 namespace Butiga
 {
     public partial class FrmIspis : Form
     {
-        public Microsoft.Reporting.WinForms.ReportViewer reportViewer1 = new Microsoft.Reporting.WinForms.ReportViewer();
+        public FrmIspis()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -44,7 +44,8 @@ namespace Butiga
             int Platitelj = 0;
             Ukupno = 0;
             textBox2.Text = "";
-            // An empty number stops here, after the grids and total were already cleared.
+            Ds = null;
+            // An empty number stops here, after the grids, total and lines were already cleared.
             BrojRacuna = textBox1.Text.Trim();
             if (BrojRacuna == string.Empty) return;
             string vUp = "Select * from Racuni where Racun=?";
@@ -384,17 +385,18 @@ namespace Butiga
             // Za R1 i R2 što je u OBRAZAC-u
           
             string RRR = "";
+            string OibIspis = textBox3.Text;
             // The POS layout has no Obrazac parameter, so the form label is appended to the OIB
             // line instead.
             if (textBox3.Text != "")
             {
                 if (Klasa.Pisac != "POS")
                 {
-                    textBox3.Text = "Oib:" + textBox3.Text;
+                    OibIspis = "Oib:" + textBox3.Text;
                     RRR = "Obrazac " + Klasa.R1R2;
                 }
                 else
-                    textBox3.Text = "Oib:" + textBox3.Text + "Obrazac " + Klasa.R1R2;
+                    OibIspis = "Oib:" + textBox3.Text + "Obrazac " + Klasa.R1R2;
             }
             
 
@@ -475,7 +477,7 @@ namespace Butiga
             param[6] = new ReportParameter("Tel", Klasa.Tel);
             param[7] = new ReportParameter("Blagajnik", RacunIspostavio);
             param[8] = new ReportParameter("NazivPlatitelja", textBox4.Text);
-            param[9] = new ReportParameter("OibPlatitelja", textBox3.Text);
+            param[9] = new ReportParameter("OibPlatitelja", OibIspis);
             param[10] = new ReportParameter("AdresaPlatitelja", textBox5.Text);
             param[11] = new ReportParameter("MjestoPlatitelja", textBox6.Text);
             param[12] = new ReportParameter("DatumRacuna", DatumRacuna.ToString());
@@ -510,8 +512,7 @@ namespace Butiga
 
             frmIspis.reportViewer1.LocalReport.SetParameters(param);
             frmIspis.reportViewer1.RefreshReport();
-            // The report is rendered but the viewer form is left hidden.
-            frmIspis.Visible = false;
+            frmIspis.Show();
         }
 
         private void FrmRacuni_Activated(object sender, EventArgs e)
