@@ -40,10 +40,6 @@ namespace Butiga.Tests
         public override void Dispose()
         {
             Stani();
-            // The fiscal settings are static: later tests start from the program's defaults.
-            Klasa.USustavuPDV = false;
-            Klasa.Prostor = Klasa.BrojBlagajne = Klasa.Slijednost = "";
-            Klasa.BrojNefiskaliziranih = 0;
             base.Dispose();
         }
 

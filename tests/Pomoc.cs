@@ -25,8 +25,13 @@ namespace Butiga.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Butiga.sql"), Path.Combine(Mapa, "Butiga.sql"));
             Environment.CurrentDirectory = Mapa;
             Klasa.Veza = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Mapa + @"\Butiga.mdb;User Id=admin;Password=;";
-            Klasa.Oib = "";
-            Klasa.Operater = "";
+            // The settings are static: each test starts from what the program reads from an
+            // empty database. The first call seeds the settings row, the second reads it back.
+            Klasa.Oib = Klasa.Operater = Klasa.Prostor = Klasa.BrojBlagajne = Klasa.Slijednost = "";
+            Klasa.USustavuPDV = Klasa.PrvaFiskalizacija = false;
+            Klasa.DatumKopije = new DateTime(2012, 01, 01);
+            Klasa.BrojNefiskaliziranih = 0;
+            Klasa.Konfiguracija();
             Klasa.Konfiguracija();
             Poruke.Pocni();
         }

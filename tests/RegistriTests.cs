@@ -9,19 +9,6 @@ namespace Butiga.Tests
     {
         const string DobarOib = "12345678903";
 
-        // What these tests save stays in Klasa's static fields, which a fresh database does not
-        // reset; the tests that follow expect the defaults.
-        public override void Dispose()
-        {
-            Klasa.Admin = "123";
-            Klasa.OibFirme = Klasa.Prostor = Klasa.BrojBlagajne = Klasa.Slijednost = "";
-            Klasa.USustavuPDV = false;
-            Klasa.Polog = 0;
-            Klasa.PlatiteljID = 0;
-            Klasa.PlatiteljTelefon = "";
-            base.Dispose();
-        }
-
         static T Otvori<T>() where T : Form, new()
         {
             var f = new T();
