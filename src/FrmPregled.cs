@@ -46,6 +46,8 @@ namespace Butiga
                 Adapter.Fill(Ds, "Pregled");
             }
             Dg1.DataSource = Ds.Tables["Pregled"];
+            // Mono sizes AllCells columns to their headers alone when the rows are bound.
+            Dg1.AutoResizeColumns();
         }
 
         private void FrmPregled_Load(object sender, EventArgs e)

@@ -52,6 +52,8 @@ namespace Butiga
                 Adapter.Fill(Ds, "FiskalPromet");
             }
             Dg1.DataSource = Ds.Tables["FiskalPromet"];
+            // Mono sizes AllCells columns to their headers alone when the rows are bound.
+            Dg1.AutoResizeColumns();
      
         }
 
@@ -59,6 +61,9 @@ namespace Butiga
         {
             Dtp1.Value = DateTime.Now;
             Dtp2.Value = DateTime.Now;
+            // Mono does not grow AllCells rows to fit their 12-point text, and draws no text that
+            // does not fit.
+            Dg1.RowTemplate.Height = 28;
             Dan1 = Dtp1.Value.Date;
             Dan2 = Dtp2.Value.Date;
         }
