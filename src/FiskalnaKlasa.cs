@@ -148,13 +148,14 @@ namespace Butiga
 
         /// <summary>
         /// Registers or closes business premises. Returns the UUID from the response, or "" if
-        /// sending or parsing threw. The error code and message are read but not returned.
+        /// sending or parsing threw or the CIS answered with an error, whose code and message are
+        /// shown.
         /// </summary>
         public static string Prostor(string Oib, string OznakaProstora, string Ulica, string Broj, string Dodatak, string Posta, string Naselje, string Opcina, string RadnoVrijeme)
         {
             string Oznaka = "";
-            // Holds UUID, error code and error message in that order. Only the first item reaches
-            // the caller.
+            // Holds UUID, error code and error message in that order. Only the UUID reaches the
+            // caller, and only when there is no error code.
             string[] pov = { "", "", "" };
             cis.TimeOut = 10000;
             cis.NazivMapeOdgovor = "C:\\Odziv";
@@ -218,7 +219,10 @@ namespace Butiga
                 pov[0] = XmlDokumenti.DohvatiUuid(PrijavaOdgovor, TipDokumentaEnum.PoslovniProstor);
                 pov[1] = XmlDokumenti.DohvatiSifruGreske(PrijavaOdgovor, TipDokumentaEnum.PoslovniProstor);
                 pov[2] = XmlDokumenti.DohvatiPorukuGreske(PrijavaOdgovor, TipDokumentaEnum.PoslovniProstor);
-                Oznaka = pov[0];
+                if (string.IsNullOrWhiteSpace(pov[1]))
+                    Oznaka = pov[0];
+                else
+                    MessageBox.Show("Greška prijave poslovnog prostora: " + pov[1] + " " + pov[2]);
 
             }
             catch
@@ -421,28 +425,24 @@ namespace Butiga
 
 
             }
-            if (Odgovor != null)
+            // A response with no JIR is the CIS's refusal (SifraGreske, PorukaGreske): it takes
+            // the failure path, as no response does.
+            if (Odgovor != null && !string.IsNullOrWhiteSpace(sjir))
             {
-                // A response with no JIR falls through to the final return. No row is written, and
-                // the caller gets ";protection code" with no message shown.
-                if (!string.IsNullOrWhiteSpace(sjir))
+                povrat = sjir + ";" + sZastKod;
+                if (!NaknadnaDost)
                 {
-                    povrat = sjir + ";" + sZastKod;
-                    if (!NaknadnaDost)
-                    {
-                        ZapisZahtjeva(BrojRac, DatumIzdavanja, Prostor, Blagajna, OibOper, Osnovica, Stopa, IznosPdv, Ukupno, NacinPlacanja, sUuid, sZastKod, sjir, NaknadnaDost, vrijemezahtjeva, DateTime.Now, BrojParagona);
-
-                    }
-                    else
-                    {
-                        // Late delivery succeeded. The existing row is found by protection code
-                        // and given the UUID, the JIR and the response time.
-                        NaknadniZahtjev(sZastKod, sjir, sUuid);
-
-                    }
-                    return povrat;
+                    ZapisZahtjeva(BrojRac, DatumIzdavanja, Prostor, Blagajna, OibOper, Osnovica, Stopa, IznosPdv, Ukupno, NacinPlacanja, sUuid, sZastKod, sjir, NaknadnaDost, vrijemezahtjeva, DateTime.Now, BrojParagona);
 
                 }
+                else
+                {
+                    // Late delivery succeeded. The existing row is found by protection code
+                    // and given the UUID, the JIR and the response time.
+                    NaknadniZahtjev(sZastKod, sjir, sUuid);
+
+                }
+                return povrat;
             }
             else
             {
@@ -455,7 +455,6 @@ namespace Butiga
                 MessageBox.Show("FISKALIZACIJA:  Greška slanja XML zahtjeva. PROVJERITE INTERNET VEZU!!! ");
                 return povrat;
             }
-            return povrat;
 
         }
         /// <summary>
@@ -652,26 +651,21 @@ namespace Butiga
 
 
             }
-            // A parsed response with an empty JIR skips recording and falls through to the final
-            // return of ";protection code".
-            if (Odgovor != null)
+            // A parsed response with an empty JIR is the CIS's refusal and takes the failure path.
+            if (Odgovor != null && !string.IsNullOrWhiteSpace(sjir))
             {
-                if (!string.IsNullOrWhiteSpace(sjir))
+                povrat = sjir + ";" + sZastKod;
+                if (!NaknadnaDost)
                 {
-                    povrat = sjir + ";" + sZastKod;
-                    if (!NaknadnaDost)
-                    {
-                        FiskalniZapisZahtjeva(BrojRac, DatumIzdavanja, Prostor, Blagajna, OibOper, Ukupno, NacinPlacanja, sUuid, sZastKod, sjir, NaknadnaDost, vrijemezahtjeva, DateTime.Now, BrojParagona);
-
-                    }
-                    else
-                    {
-                        NaknadniZahtjev(sZastKod, sjir, sUuid);
-
-                    }
-                    return povrat;
+                    FiskalniZapisZahtjeva(BrojRac, DatumIzdavanja, Prostor, Blagajna, OibOper, Ukupno, NacinPlacanja, sUuid, sZastKod, sjir, NaknadnaDost, vrijemezahtjeva, DateTime.Now, BrojParagona);
 
                 }
+                else
+                {
+                    NaknadniZahtjev(sZastKod, sjir, sUuid);
+
+                }
+                return povrat;
             }
             else
             {
@@ -685,7 +679,6 @@ namespace Butiga
                 MessageBox.Show("FISKALIZACIJA:  Greška slanja XML zahtjeva. PROVJERITE INTERNET VEZU!!! ");
                 return povrat;
             }
-            return povrat;
 
         }
 

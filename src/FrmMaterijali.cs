@@ -23,11 +23,13 @@ namespace Butiga
                 MessageBox.Show("Nepoznat barkod: " + textBoxBarkod.Text);
                 return;
             }
+            double kolicina;
+            if (!Broj(textBoxKolicina, "Količina", out kolicina)) return;
             using (Konekt = new OleDbConnection(Klasa.Veza))
             {
                 Konekt.Open();
                 Naredba("Insert into Materijali(Datum, Barkod, Naziv, Kolicina) values(?,?,?,?)", DateTime.Now,
-                    Klasa.SifraRobe, Klasa.NazivRobe, Convert.ToDouble(textBoxKolicina.Text)).ExecuteNonQuery();
+                    Klasa.SifraRobe, Klasa.NazivRobe, kolicina).ExecuteNonQuery();
             }
             FrmMaterijali_Load(sender, e);
             textBoxBarkod.Text = textBoxKolicina.Text = "";

@@ -29,6 +29,8 @@ namespace Butiga
                 return;
             }
             if (textBoxCijena.Text.Trim() == "") textBoxCijena.Text = Klasa.NabCjRobe.ToString();
+            double kolicina, cijena;
+            if (!Broj(textBoxKolicina, "Količina", out kolicina) || !Broj(textBoxCijena, "Cijena", out cijena)) return;
             using (Konekt = new OleDbConnection(Klasa.Veza))
             {
                 Konekt.Open();
@@ -39,7 +41,7 @@ namespace Butiga
                     labelNaslov.Text = "Primka br. " + BrojPrimke;
                 }
                 Naredba("Insert into Primke(BrojPrimke, Datum, Barkod, Naziv, Kolicina, NabavnaCijena) values(?,?,?,?,?,?)", BrojPrimke, DateTime.Now,
-                    Klasa.SifraRobe, Klasa.NazivRobe, Convert.ToDouble(textBoxKolicina.Text), Convert.ToDouble(textBoxCijena.Text)).ExecuteNonQuery();
+                    Klasa.SifraRobe, Klasa.NazivRobe, kolicina, cijena).ExecuteNonQuery();
             }
             Prikazi("Select * from Primke where BrojPrimke=?", BrojPrimke);
             textBoxBarkod.Text = textBoxKolicina.Text = textBoxCijena.Text = "";

@@ -607,9 +607,11 @@ namespace Butiga
                     return;
                 }
             }
-            // Consumed by buttontrazi_Click, which clears it before sending.
+            // Consumed by buttontrazi_Click, which clears it before sending; a number with no
+            // lines returns before that, so it is cleared here too.
             Klasa.PrvaFiskalizacija = true;
             buttontrazi_Click(this, null);
+            Klasa.PrvaFiskalizacija = false;
         }
     }
 }

@@ -31,6 +31,14 @@ namespace Butiga
             return Koma;
         }
 
+        /// <summary>The number in a box; when there is none, says so and gives false.</summary>
+        protected bool Broj(TextBox polje, string naziv, out double broj)
+        {
+            if (double.TryParse(polje.Text, out broj)) return true;
+            MessageBox.Show(naziv + " mora biti broj");
+            return false;
+        }
+
         /// <summary>Shows the result of a query in the grid and returns it.</summary>
         protected DataTable Prikazi(string sql, params object[] vrijednosti)
         {

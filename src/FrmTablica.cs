@@ -56,12 +56,18 @@ namespace Butiga
                         MessageBox.Show("Neispravan OIB: " + r[StupacOib]);
                         return;
                     }
+            // Mono's grid begins a new row as soon as it takes the focus on the new-row line: an
+            // added row that holds no value is left out, not saved.
+            DataTable Promjene = Podaci.GetChanges() ?? Podaci.Clone();
+            foreach (DataRow r in Promjene.Select("", "", DataViewRowState.Added))
+                if (Array.TrueForAll(r.ItemArray, v => v.ToString().Trim() == ""))
+                    Promjene.Rows.Remove(r);
             try
             {
                 using (Konekt = new OleDbConnection(Klasa.Veza))
                 {
                     Adapter.SelectCommand.Connection = Konekt;
-                    Adapter.Update(Podaci);
+                    Adapter.Update(Promjene);
                 }
             }
             catch (Exception ex)

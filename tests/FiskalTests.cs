@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -118,6 +119,17 @@ namespace Butiga.Tests
         }
 
         [Fact]
+        public void OdbijeniProstorNemaUuid()
+        {
+            var f = new FrmProstor();
+            f.Show();
+            Ekran.Kontrola<TextBox>(f, "textBoxOib").Text = "1234567890";
+            Ekran.Klik(f, "buttonPrijavi");
+            Assert.Equal("UUID: ", Ekran.Kontrola<Label>(f, "labelUuid").Text);
+            Assert.Equal("Greška prijave poslovnog prostora: s005 Oib nije ispravan: 1234567890", Assert.Single(Poruke.Tekstovi));
+        }
+
+        [Fact]
         public void NasilnaFiskalizacijaDajeJirIZastitniKodSamoJednom()
         {
             Racun("GOTOVINA");
@@ -128,9 +140,28 @@ namespace Butiga.Tests
             Assert.Equal(jir, Vrijednost("Select Jir from FiskalPromet where BrojRacuna=7"));
             Assert.Equal(kod, Vrijednost("Select ZastKod from FiskalPromet where BrojRacuna=7"));
             Assert.Empty(Poruke.Tekstovi);
-            NasilnaFiskalizacija();
+            f = NasilnaFiskalizacija();
             Assert.StartsWith("Račun postoji u FISKAL PROMET", Assert.Single(Poruke.Tekstovi));
+            Ekran.Kontrola<TextBox>(f, "textBox1").Text = "99/POS1/1/" + DateTime.Today.ToString("yy");
+            Ekran.Klik(f, "buttonNasilnaFiskalizacija");
+            Ekran.Kontrola<TextBox>(f, "textBox1").Text = broj;
+            Ekran.Klik(f, "buttontrazi");
+            Assert.Equal(jir, Ekran.Kontrola<TextBox>(f, "textBox7").Text);
             Assert.Equal(1L, Vrijednost("Select count(*) from FiskalPromet"));
+        }
+
+        [Fact]
+        public void OdbijeniRacunCekaNaknadnuDostavu()
+        {
+            Klasa.OibFirme = "1234567890";
+            Racun("GOTOVINA");
+            NasilnaFiskalizacija();
+            Assert.Equal("", Vrijednost("Select Jir from FiskalPromet"));
+            Assert.Equal("s005", Vrijednost("Select SifraGreske from Propali"));
+            Assert.Equal(Tekst(Xml("Odziv/RacunOdgovor.xml"), "//f:IdPoruke"), Vrijednost("Select UuID from Propali"));
+            Assert.Contains("FISKALIZACIJA:  Greška slanja XML zahtjeva. PROVJERITE INTERNET VEZU!!! ", Poruke.Tekstovi);
+            FiskalnaKlasa.BrojNefiskaliziranih();
+            Assert.Equal(1, Klasa.BrojNefiskaliziranih);
         }
 
         [Fact]
@@ -172,7 +203,7 @@ namespace Butiga.Tests
         }
 
         [Fact]
-        public void PoreziUZahtjevu()
+        public void PoreziUZahtjevuIPrethodniZahtjevIOdgovorOstaju()
         {
             var porezi = new double[,] { { 25, 100, 25 }, { 3, 100, 3 } };
             FiskalnaKlasa.FiskalniRacun(Klasa.OibFirme, true, DateTime.Now, "8", "POS1", "1", "P", porezi, 128, "G", OibOperatera, false, "0");
@@ -184,6 +215,8 @@ namespace Butiga.Tests
             d = Xml("Zahtjev/RacunZahtjev.xml");
             Assert.Null(Tekst(d, "//f:Racun/f:Pdv"));
             Assert.Equal("3.00", Tekst(d, "//f:Racun/f:Pnp/f:Porez/f:Stopa"));
+            Assert.Equal("8", Tekst(Xml(Directory.GetFiles("Zahtjev", "RacunZahtjev*.xml").Single(n => n != "Zahtjev/RacunZahtjev.xml")), "//f:BrOznRac"));
+            Assert.Equal(36, Tekst(Xml(Directory.GetFiles("Odziv", "RacunOdgovor*.xml").Single(n => n != "Odziv/RacunOdgovor.xml")), "//f:Jir").Length);
         }
 
         [Fact]

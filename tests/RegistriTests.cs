@@ -45,6 +45,18 @@ namespace Butiga.Tests
         }
 
         [Fact]
+        public void PraznaNovaLinijaSeNeSprema()
+        {
+            var f = Otvori<FrmKonfigFiskal>();
+            Tablica(f).Rows.Add(null, "N", 1, "2", "PP1", "http://127.0.0.1:1/FiskalizacijaService");
+            Grid(f).CurrentCell = Grid(f).Rows[Grid(f).NewRowIndex].Cells["Prostor"];
+            Ekran.Klik(f, "buttonSpremi");
+            Assert.Equal(1L, Vrijednost("Select count(*) from KonfigFiskal"));
+            Assert.Equal("PP1", Klasa.Prostor);
+            Assert.Empty(Poruke.Tekstovi);
+        }
+
+        [Fact]
         public void SvakiUredjivacPokazujeSvojuTablicu()
         {
             Assert.Equal(3, Tablica(Otvori<FrmSredstvaPlacanja>()).Select("Sredstvo='GOTOVINA' or Sredstvo='OSTALO' or Sredstvo='TRANSAKCIJSKI RACUN'").Length);

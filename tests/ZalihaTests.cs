@@ -51,11 +51,14 @@ namespace Butiga.Tests
         }
 
         [Fact]
-        public void NepoznatBarkodSeOdbija()
+        public void NepoznatBarkodIKolicinaKojaNijeBrojSeOdbijaju()
         {
+            Roba("A");
             Upisi(Otvori<FrmPrimke>(), "X", "1");
             Upisi(Otvori<FrmMaterijali>(), "X", "1");
-            Assert.Equal(new[] { "Nepoznat barkod: X", "Nepoznat barkod: X" }, Poruke.Tekstovi);
+            Upisi(Otvori<FrmPrimke>(), "A", "");
+            Upisi(Otvori<FrmMaterijali>(), "A", "pola");
+            Assert.Equal(new[] { "Nepoznat barkod: X", "Nepoznat barkod: X", "Količina mora biti broj", "Količina mora biti broj" }, Poruke.Tekstovi);
             Assert.Equal(0L, Vrijednost("Select (Select count(*) from Primke)+(Select count(*) from BrojeviPrimki)+(Select count(*) from Materijali)"));
         }
 

@@ -3,7 +3,9 @@
 // CIS's form (namespace f73: a header with a new IdPoruke and the time, then the data, signed
 // with the certificate), saves it in NazivMapeZahtjev, posts it in a SOAP envelope to CisUrl
 // within TimeOut ms, saves the answer in NazivMapeOdgovor and returns it; no answer throws.
-// A drive letter in a folder name ("C:\\Odziv") stands for the current folder.
+// A drive letter in a folder name ("C:\\Odziv") stands for the current folder: the folder
+// properties give back that folder's full path, so the caller's own File calls on
+// NazivMapeOdgovor + "\\RacunOdgovor.xml" find the files that were saved.
 using System;
 using System.Globalization;
 using System.IO;
@@ -25,7 +27,10 @@ namespace Raverus.FiskalizacijaDEV
     {
         internal const string Ns = "http://www.apis-it.hr/fin/2012/types/f73";
         public int TimeOut;
-        public string CisUrl, NazivMapeOdgovor, NazivMapeZahtjev;
+        public string CisUrl;
+        string mapaOdgovor, mapaZahtjev;
+        public string NazivMapeOdgovor { get { return mapaOdgovor; } set { mapaOdgovor = Mapa(value); } }
+        public string NazivMapeZahtjev { get { return mapaZahtjev; } set { mapaZahtjev = Mapa(value); } }
 
         /// <summary>
         /// Sends a text of its own and is true when the CIS sends the same text back.
@@ -99,13 +104,17 @@ namespace Raverus.FiskalizacijaDEV
             return odgovor;
         }
 
+        static string Mapa(string mapa)
+        {
+            if (Regex.IsMatch(mapa, "^[A-Za-z]:"))
+                return Path.Combine(Environment.CurrentDirectory, mapa.Substring(2).Replace('\\', '/').TrimStart('/'));
+            return mapa;
+        }
+
         static string Datoteka(string mapa, string ime)
         {
-            string put = mapa;
-            if (Regex.IsMatch(mapa, "^[A-Za-z]:"))
-                put = Path.Combine(Environment.CurrentDirectory, mapa.Substring(2).Replace('\\', '/').TrimStart('/'));
-            Directory.CreateDirectory(put);
-            return Path.Combine(put, ime);
+            Directory.CreateDirectory(mapa);
+            return Path.Combine(mapa, ime);
         }
     }
 
