@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Butiga
@@ -31,6 +32,10 @@ namespace Butiga
 
         void Puni()
         {
+            // Mono's grid keeps a row it began on the new-row line as its new row after that row is
+            // saved and the table replaced: it then takes the new table's last row for its new-row
+            // line, and a Delete of that row never reaches the table.
+            typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(Dg1, false);
             Podaci = new DataTable();
             using (Konekt = new OleDbConnection(Klasa.Veza))
             {

@@ -57,6 +57,24 @@ namespace Butiga.Tests
         }
 
         [Fact]
+        public void NakonSpremanjaSNoveLinijeObrisaniZadnjiRedSeBrise()
+        {
+            Sql("Insert into Robe(Barkod, Naziv) values('1', 'KRUH')");
+            Sql("Insert into Robe(Barkod, Naziv) values('2', 'MLIJEKO')");
+            var f = Otvori<FrmRobe>();
+            Grid(f).CurrentCell = Grid(f).Rows[Grid(f).NewRowIndex].Cells["Naziv"];
+            Ekran.Klik(f, "buttonSpremi");
+            Assert.Equal(3, Grid(f).Rows.Count);
+            Grid(f).Rows[1].Selected = true;
+            typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Grid(f), new object[] { Keys.Delete });
+            Ekran.Klik(f, "buttonSpremi");
+            Assert.Equal(1L, Vrijednost("Select count(*) from Robe"));
+            Assert.False(Klasa.NadjiRobu("2"));
+            Assert.Empty(Poruke.Tekstovi);
+        }
+
+        [Fact]
         public void SvakiUredjivacPokazujeSvojuTablicu()
         {
             Assert.Equal(3, Tablica(Otvori<FrmSredstvaPlacanja>()).Select("Sredstvo='GOTOVINA' or Sredstvo='OSTALO' or Sredstvo='TRANSAKCIJSKI RACUN'").Length);
