@@ -143,9 +143,8 @@ void Fiskaliziraj(string s1)
     }
     try
     {
-        // Only the number part of the key is sent. Premises and till come from Klasa, not from the
-        // receipt row.
-        odgovor = FiskalnaKlasa.FiskalniRacun(Klasa.OibFirme, Klasa.USustavuPDV, Datum, dijelovi[0], Klasa.Prostor, Klasa.BrojBlagajne, Klasa.Slijednost, PoljePoreza, Ukupno, vrstaracuna, Klasa.Oib, true, "0");
+        // The number, premises and till are sent as the key holds them, the receipt's own.
+        odgovor = FiskalnaKlasa.FiskalniRacun(Klasa.OibFirme, Klasa.USustavuPDV, Datum, dijelovi[0], dijelovi[1], dijelovi[2], Klasa.Slijednost, PoljePoreza, Ukupno, vrstaracuna, Klasa.Oib, true, "0");
         string[] odgovori = odgovor.Split(';');
         string jir = odgovori[1];
         string kodGreske = odgovori[0];

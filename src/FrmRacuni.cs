@@ -25,6 +25,7 @@ namespace Butiga
         private double[,] PoljePoreza;
         string Sredstvo = "";
         string RacunIspostavio = "";
+        bool PlatiteljRacuna;
         public FrmRacuni()
         {
             InitializeComponent();
@@ -84,6 +85,10 @@ namespace Butiga
             textBox2.Text = Ukupno.ToString("#.00#");
             if (Platitelj > 0)
                 TraziPlatitelja(Platitelj);
+            // The previous receipt's payer is cleared; one the user chose in the boxes stays.
+            else if (PlatiteljRacuna)
+                textBox3.Text = textBox4.Text = textBox5.Text = textBox6.Text = "";
+            PlatiteljRacuna = Platitelj > 0;
             // Totals are grouped by both VAT and consumption tax rates.
             vUp = "SELECT Racuni.Pdv, sum(Racuni.PdvIznos) AS PdvIznos, Racuni.PorezPot, sum( Racuni.PorezPotIznos) AS PorezPotIznos, sum( Racuni.Osnovica) AS Osnovica, sum( Racuni.Iznos) AS Ukupno FROM Racuni where Racun=?" +
                "  GROUP BY Pdv, PorezPot";
@@ -132,11 +137,11 @@ namespace Butiga
                     NacPlac = "O";
                 try
                 {
-                    // Only the part of the receipt number before the first '/' is sent. The result
-                    // is split on ';' into two parts: the first goes to the Jir box, the second to
-                    // the protective code box.
-                    IzlazFiskalizacije = FiskalnaKlasa.FiskalniRacun(Klasa.OibFirme, Klasa.USustavuPDV, DatumRacuna, Razdvojen[0], Klasa.Prostor,
-                   Klasa.BrojBlagajne, Klasa.Slijednost, PoljePoreza, Ukupno, NacPlac, Klasa.Oib, false, "0");
+                    // The number, premises and till are sent as the receipt number holds them. The
+                    // result is split on ';' into two parts: the first goes to the Jir box, the
+                    // second to the protective code box.
+                    IzlazFiskalizacije = FiskalnaKlasa.FiskalniRacun(Klasa.OibFirme, Klasa.USustavuPDV, DatumRacuna, Razdvojen[0], Razdvojen[1],
+                   Razdvojen[2], Klasa.Slijednost, PoljePoreza, Ukupno, NacPlac, Klasa.Oib, false, "0");
                     string[] Izlaz = IzlazFiskalizacije.Split(';');
                     textBox7.Text = Izlaz[0];
                     textBox8.Text = Izlaz[1];
@@ -160,10 +165,11 @@ namespace Butiga
                 int BrojFiskal;
                 // Receipt numbers are expected to have at least four '/'-separated parts. The
                 // fourth is a two-digit year, prefixed with "20" to match DatePart('YYYY'). A part
-                // that fails to parse leaves 0.
+                // that is missing or fails to parse leaves 0.
                 int.TryParse(Razdvojen[0], out BrojFiskal);
-                int Godina;
-                int.TryParse("20" + Razdvojen[3], out Godina);
+                int Godina = 0;
+                if (Razdvojen.Length > 3)
+                    int.TryParse("20" + Razdvojen[3], out Godina);
                 // OLE DB binds '?' placeholders by position, not by name, so the parameters must
                 // be added in the order the placeholders appear.
                 string vLop = "Select Jir, ZastKod from Fiskalpromet Where BrojRacuna=? and DatePart('YYYY',VrijemeIzdavanja)=?";

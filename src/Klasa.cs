@@ -73,7 +73,7 @@ namespace Butiga
         {
             if (oib.Length != 11) { return false; }
             long s;
-            if (!Int64.TryParse(oib, out s)) { return false; }
+            if (!Int64.TryParse(oib, System.Globalization.NumberStyles.None, null, out s)) { return false; }
             // Running value starts at 10; each step adds a digit, reduces mod 10 (mapping 0 to
             // 10), doubles and reduces mod 11, so it always stays in 1..10.
             Int32 a = 10;
@@ -114,6 +114,7 @@ namespace Butiga
                     // If several rows exist, the last one read wins.
                     while (r.Read())
                     {
+                        prvi = false;
                         Naziv = r["Naziv"].ToString();
                         OibFirme = r["OibFirme"].ToString();
                         Ulica = r["Ulica"].ToString();
@@ -128,17 +129,16 @@ namespace Butiga
                         IBAN = r["IBAN"].ToString();
                         Pisac = r["Pisac"].ToString();
                         A4Klauzula = r["A4Klauzula"].ToString();
-                        UnosKolicine = System.Convert.ToInt32(r["Kolicina"]);
-                        // Polog and DatumKopije keep their defaults when the column is null, while
-                        // Kolicina must be non-null or the conversion throws and the catch below
-                        // ends the reading loop.
+                        // Kolicina, Polog and DatumKopije keep their defaults when the column is
+                        // null.
+                        if (r["Kolicina"] != DBNull.Value)
+                            UnosKolicine = System.Convert.ToInt32(r["Kolicina"]);
                         if (r["Polog"] != DBNull.Value)
                             Polog = System.Convert.ToDouble(r["Polog"]);
 
                         if (r["DatumKopije"] != DBNull.Value)
                             DatumKopije = System.Convert.ToDateTime(r["DatumKopije"]);
                         R1R2 = r["R1R2"].ToString();
-                        prvi = false;
                     }
                     r.Close();
                 }
@@ -452,18 +452,19 @@ namespace Butiga
             {
                 string[] red = new string[4];
                 int i = 0;
-                StreamReader sr = new StreamReader(System.Environment.CurrentDirectory.ToString() + "\\ButigaTrans.dll");
-                // The buffer holds four lines; a longer file throws, and the catch then leaves the
-                // flag true and the reader open.
-                while ((red[i] = sr.ReadLine()) != null)
+                using (StreamReader sr = new StreamReader(System.Environment.CurrentDirectory.ToString() + "\\ButigaTrans.dll"))
                 {
-                    i++;
+                    // The buffer holds the first four lines; the rest are not read.
+                    while (i < red.Length && (red[i] = sr.ReadLine()) != null)
+                    {
+                        i++;
+                    }
+                    if (red[0] == "0")
+                    {
+                        TransFiskal = false;
+                    }
+                    sr.Close();
                 }
-                if (red[0] == "0")
-                {
-                    TransFiskal = false;
-                }
-                sr.Close();
             }
             catch { }
         }

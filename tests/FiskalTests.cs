@@ -169,6 +169,7 @@ namespace Butiga.Tests
         {
             Stani();
             Racun("KARTICA");
+            Klasa.Prostor = "POS2"; // the receipt was issued at POS1, this session is at POS2
             NasilnaFiskalizacija();
             Assert.Equal("", Vrijednost("Select Jir from FiskalPromet"));
             string kod = (string)Vrijednost("Select ZastKod from FiskalPromet");

@@ -108,6 +108,16 @@ namespace Butiga.Tests
         }
 
         [Fact]
+        public void SljedeciRacunBezPlatiteljaIGodineIspisujeSeBezStarogPlatitelja()
+        {
+            Racun("POS");
+            Sql("insert into Racuni(Racun, Datum, Blagajnik, Sredstvo, Naziv, Kolicina, Cijena, Osnovica, Pdv, PdvIznos, Iznos) values('8/P1/1', '2026-03-02 11:00:00', 'Ana', 'GOTOVINA', 'Kruh', 1, 11.3, 10, 13, 1.3, 11.3)");
+            Trazi("8/P1/1");
+            Assert.Equal("11.30", Ekran.Kontrola<TextBox>(f, "textBox2").Text);
+            Assert.Contains("NazivPlatitelja: \n", Ispis().Replace("\r", ""));
+        }
+
+        [Fact]
         public void BezNadjenogRacunaNistaSeNeIspisuje()
         {
             Racun("POS");

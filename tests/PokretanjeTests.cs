@@ -24,6 +24,10 @@ namespace Butiga.Tests
             Assert.Equal(1L, Vrijednost("Select count(*) from Konfig"));
             Assert.Equal(1L, Vrijednost("Select count(*) from Grupe"));
             Assert.Equal(3L, Vrijednost("Select count(*) from Sredstva where Sredstvo in ('GOTOVINA','OSTALO','TRANSAKCIJSKI RACUN')"));
+            Sql("Update Konfig Set Kolicina=NULL, R1R2='R1'");
+            Assert.True(Klasa.Konfiguracija());
+            Assert.Equal(1L, Vrijednost("Select count(*) from Konfig"));
+            Assert.Equal("R1", Klasa.R1R2);
         }
 
         [Fact]

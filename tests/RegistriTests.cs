@@ -96,6 +96,8 @@ namespace Butiga.Tests
             Assert.False(Klasa.ProvjeraOiba("1234567890"));
             Assert.False(Klasa.ProvjeraOiba("123456789031"));
             Assert.False(Klasa.ProvjeraOiba("1234567890A"));
+            Assert.False(Klasa.ProvjeraOiba("-1234567890"));
+            Assert.False(Klasa.ProvjeraOiba(" 1234567890"));
         }
 
         [Fact]
