@@ -35,8 +35,7 @@ namespace Butiga
         /// </summary>
         public static string IDPoruke()
         {
-            string poruka = Guid.NewGuid().ToString();
-            return poruka;
+            return Guid.NewGuid().ToString();
         }
 
         /// <summary>
@@ -48,7 +47,6 @@ namespace Butiga
         public static string ZastKod(string OIB, string DatumVrijeme, string BrojRacuna, string Prostor, string Blagajna, string Iznos)
 
         {
-            string ZastitniKod = "";
             // The premises mark is upper-cased here, but brojRac.OznPosPr in the request keeps the
             // caller's casing. Callers are expected to pass an upper-case mark, as KonfigFiskal
             // stores it, so the signed value and the sent value match.
@@ -76,12 +74,9 @@ namespace Butiga
             MD5 md5Hash = MD5.Create();
 
             // Compute the hash of the signature.
-
-            string hash = GetMd5Hash(md5Hash, polje);
             // The result is always 32 lowercase hex characters, because MD5 gives 16 bytes and
             // each byte becomes two digits.
-            ZastitniKod = hash;
-            return ZastitniKod;
+            return GetMd5Hash(md5Hash, polje);
         }
 
 
@@ -259,14 +254,14 @@ namespace Butiga
             // The payment method is matched after Trim and ToUpper, so " g" counts as G. Any other
             // letter leaves NacinPlac at the RacunType default.
             string pom = NacinPlacanja.Trim().ToUpper();
-            string dayСtr, mesecStr, godinaStr, satStr, minStr, sekStr, sDatumVrijeme, sDatumVrijemeP, sStopa, sOsnovica, sIznosPdv, sUkupno, sustavPDV;
+            string danStr, mesecStr, godinaStr, satStr, minStr, sekStr, sDatumVrijeme, sDatumVrijemeP, sStopa, sOsnovica, sIznosPdv, sUkupno, sNastavak;
             RacunType Racun;
             BrojRacunaType brojRac;
             PorezType porez;
             // POSTAVLJAMO DATUM U KORISNI OBLIK
             try
             {
-                dayСtr = DatumIzdavanja.Day.ToString("D2");
+                danStr = DatumIzdavanja.Day.ToString("D2");
                 mesecStr = DatumIzdavanja.Month.ToString("D2");
                 godinaStr = DatumIzdavanja.Year.ToString("D4");
                 satStr = DatumIzdavanja.Hour.ToString("D2");
@@ -275,11 +270,11 @@ namespace Butiga
 
                 // Request form "dd.MM.yyyyTHH:mm:ss". Built from fixed-width parts, so it does not
                 // depend on the current culture, for example "05.03.2024T14:07:09".
-                sDatumVrijeme = dayСtr + "." + mesecStr + "." + godinaStr + "T" + satStr + ":" + minStr + ":" + sekStr;
+                sDatumVrijeme = danStr + "." + mesecStr + "." + godinaStr + "T" + satStr + ":" + minStr + ":" + sekStr;
 
                 // The same timestamp with a space instead of "T". This is the form that goes into
                 // the protection code.
-                sDatumVrijemeP = dayСtr + "." + mesecStr + "." + godinaStr + " " + satStr + ":" + minStr + ":" + sekStr;
+                sDatumVrijemeP = danStr + "." + mesecStr + "." + godinaStr + " " + satStr + ":" + minStr + ":" + sekStr;
 
                 // The en-us culture forces a point as the decimal separator regardless of the
                 // machine's locale. "F2" always gives two decimals, so 25 becomes "25.00" and
@@ -295,19 +290,17 @@ namespace Butiga
                 cis.TimeOut = 10000;
                 try
                 {
-                    DateTime Nadnevak = DateTime.Now;
                     // Ticks are used as a unique suffix, so each earlier RacunZahtjev.xml and
                     // RacunOdgovor.xml is copied aside before the library overwrites them. Copy
                     // errors are ignored so that archiving never blocks the sale.
-                    long Era = Nadnevak.Ticks;
-                    sustavPDV = Era.ToString();
+                    sNastavak = DateTime.Now.Ticks.ToString();
                     if (File.Exists(cis.NazivMapeOdgovor + "\\RacunOdgovor.xml"))
                     {
-                        File.Copy(cis.NazivMapeOdgovor + "\\RacunOdgovor.xml", cis.NazivMapeOdgovor + "\\RacunOdgovor" + sustavPDV + ".xml");
+                        File.Copy(cis.NazivMapeOdgovor + "\\RacunOdgovor.xml", cis.NazivMapeOdgovor + "\\RacunOdgovor" + sNastavak + ".xml");
                     }
                     if (File.Exists(cis.NazivMapeZahtjev + "\\RacunZahtjev.xml"))
                     {
-                        File.Copy(cis.NazivMapeZahtjev + "\\RacunZahtjev.xml", cis.NazivMapeZahtjev + "\\RacunZahtjev" + sustavPDV + ".xml");
+                        File.Copy(cis.NazivMapeZahtjev + "\\RacunZahtjev.xml", cis.NazivMapeZahtjev + "\\RacunZahtjev" + sNastavak + ".xml");
 
                     }
 
@@ -478,7 +471,7 @@ namespace Butiga
             string sPorukaGr = "";
             string sZastKod = "";
             string pom = NacinPlacanja.Trim().ToUpper();
-            string dayСtr, mesecStr, godinaStr, satStr, minStr, sekStr, sDatumVrijeme, sDatumVrijemeP, sUkupno, sustavPDV;
+            string danStr, mesecStr, godinaStr, satStr, minStr, sekStr, sDatumVrijeme, sDatumVrijemeP, sUkupno, sNastavak;
             RacunType Racun;
             BrojRacunaType brojRac;
 
@@ -487,16 +480,16 @@ namespace Butiga
             // POSTAVLJAMO DATUM U KORISNI OBLIK
             try
             {
-                dayСtr = DatumIzdavanja.Day.ToString("D2");
+                danStr = DatumIzdavanja.Day.ToString("D2");
                 mesecStr = DatumIzdavanja.Month.ToString("D2");
                 godinaStr = DatumIzdavanja.Year.ToString("D4");
                 satStr = DatumIzdavanja.Hour.ToString("D2");
                 minStr = DatumIzdavanja.Minute.ToString("D2");
                 sekStr = DatumIzdavanja.Second.ToString("D2");
 
-                sDatumVrijeme = dayСtr + "." + mesecStr + "." + godinaStr + "T" + satStr + ":" + minStr + ":" + sekStr;
+                sDatumVrijeme = danStr + "." + mesecStr + "." + godinaStr + "T" + satStr + ":" + minStr + ":" + sekStr;
 
-                sDatumVrijemeP = dayСtr + "." + mesecStr + "." + godinaStr + " " + satStr + ":" + minStr + ":" + sekStr;
+                sDatumVrijemeP = danStr + "." + mesecStr + "." + godinaStr + " " + satStr + ":" + minStr + ":" + sekStr;
 
 
                 sUkupno = Ukupno.ToString("F2", System.Globalization.CultureInfo.CreateSpecificCulture("en-us"));
@@ -506,16 +499,14 @@ namespace Butiga
                 cis.TimeOut = 10000;
                 try
                 {
-                    DateTime Nadnevak = DateTime.Now;
-                    long Era = Nadnevak.Ticks;
-                    sustavPDV = Era.ToString();
+                    sNastavak = DateTime.Now.Ticks.ToString();
                     if (File.Exists(cis.NazivMapeOdgovor + "\\RacunOdgovor.xml"))
                     {
-                        File.Copy(cis.NazivMapeOdgovor + "\\RacunOdgovor.xml", cis.NazivMapeOdgovor + "\\RacunOdgovor" + sustavPDV + ".xml");
+                        File.Copy(cis.NazivMapeOdgovor + "\\RacunOdgovor.xml", cis.NazivMapeOdgovor + "\\RacunOdgovor" + sNastavak + ".xml");
                     }
                     if (File.Exists(cis.NazivMapeZahtjev + "\\RacunZahtjev.xml"))
                     {
-                        File.Copy(cis.NazivMapeZahtjev + "\\RacunZahtjev.xml", cis.NazivMapeZahtjev + "\\RacunZahtjev" + sustavPDV + ".xml");
+                        File.Copy(cis.NazivMapeZahtjev + "\\RacunZahtjev.xml", cis.NazivMapeZahtjev + "\\RacunZahtjev" + sNastavak + ".xml");
 
                     }
 
@@ -872,7 +863,7 @@ namespace Butiga
             string URLString = "";
             using (OleDbConnection Veza = new OleDbConnection(Klasa.Veza))
             {
-                int Customsort = 0;
+                int uSustavuPDV = 0;
                 string Upit = "Select * from KonfigFiskal";
                 OleDbCommand CmdSelect = new OleDbCommand(Upit, Veza);
                 Veza.Open();
@@ -886,13 +877,13 @@ namespace Butiga
                         // Any nonzero value means the business is in the VAT system, and 0 means
                         // it is not. A null or non-numeric value throws and shows the
                         // configuration warning for that row.
-                        Customsort = Convert.ToInt32(citac["UsustavuPDV"]);
+                        uSustavuPDV = Convert.ToInt32(citac["UsustavuPDV"]);
                         Klasa.BrojBlagajne = citac["BrojBlagajne"].ToString();
                         // The premises mark is upper-cased once here, to match the upper-casing
                         // inside ZastKod.
                         Klasa.Prostor = citac["Prostor"].ToString().ToUpper();
                         URLString = citac["Url"].ToString();
-                        if (Customsort == 0)
+                        if (uSustavuPDV == 0)
                         {
                             Klasa.USustavuPDV = false;
                         }
