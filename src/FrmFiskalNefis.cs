@@ -3,8 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using DDW = System.Windows.Forms;
-using CER = System.Diagnostics;
 
 namespace Butiga
 {
@@ -77,11 +75,10 @@ private void buttonFiskaliziraj_Click(object sender, EventArgs e)
 }
 
 /// <summary>
-/// s1 is the Broj/Prostor/Blagajna/YY key of a single receipt.
+/// brojracuna is the Broj/Prostor/Blagajna/YY key of a single receipt.
 /// </summary>
-void Fiskaliziraj(string s1)
+void Fiskaliziraj(string brojracuna)
 {
-    string brojracuna = s1;
     double Ukupno = 0;
     DateTime Datum;
     Datum = default(DateTime);
@@ -96,7 +93,7 @@ void Fiskaliziraj(string s1)
     }
     if (Ds.Tables["Racuni"].Rows.Count == 0)
     {
-        System.Windows.Forms.MessageBox.Show("Nije nađen račun br: " + s1);
+        System.Windows.Forms.MessageBox.Show("Nije nađen račun br: " + brojracuna);
         return;
     }
     // The total is summed over all lines, while sredstvo and Datum are taken from the last line
@@ -146,8 +143,8 @@ void Fiskaliziraj(string s1)
         // The number, premises and till are sent as the key holds them, the receipt's own.
         odgovor = FiskalnaKlasa.FiskalniRacun(Klasa.OibFirme, Klasa.USustavuPDV, Datum, dijelovi[0], dijelovi[1], dijelovi[2], Klasa.Slijednost, PoljePoreza, Ukupno, vrstaracuna, Klasa.Oib, true, "0");
         string[] odgovori = odgovor.Split(';');
-        string jir = odgovori[1];
-        string kodGreske = odgovori[0];
+        string zastKod = odgovori[1];
+        string jir = odgovori[0];
 
     }
     catch

@@ -4,10 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
-using DDW = System.Windows.Forms;
-using CER = System.Diagnostics;
-
-
 namespace Butiga
 {
   public partial class FrmRacuniPregled : Form
