@@ -116,8 +116,7 @@ namespace Butiga
             }
             string IzlazFiskalizacije = "";
             string[] Razdvojen;
-            string RacunPreostalo = BrojRacuna;
-            Razdvojen = RacunPreostalo.Split('/');
+            Razdvojen = BrojRacuna.Split('/');
             // A set flag means this receipt has never been fiscalized, so it is sent to the tax
             // authority now; otherwise the stored codes are read back from Fiskalpromet.
             if (Klasa.PrvaFiskalizacija)  //Račun nikad nije fiskaliziran, djelujemo po Fiskalnoj()
@@ -390,7 +389,7 @@ namespace Butiga
                 Klauzula = "";
             // Za R1 i R2 što je u OBRAZAC-u
           
-            string RRR = "";
+            string ObrazacIspis = "";
             string OibIspis = textBox3.Text;
             // The POS layout has no Obrazac parameter, so the form label is appended to the OIB
             // line instead.
@@ -399,7 +398,7 @@ namespace Butiga
                 if (Klasa.Pisac != "POS")
                 {
                     OibIspis = "Oib:" + textBox3.Text;
-                    RRR = "Obrazac " + Klasa.R1R2;
+                    ObrazacIspis = "Obrazac " + Klasa.R1R2;
                 }
                 else
                     OibIspis = "Oib:" + textBox3.Text + "Obrazac " + Klasa.R1R2;
@@ -409,32 +408,31 @@ namespace Butiga
 
             // The printed number drops the last three characters, e.g. "5/1/1/22" prints as
             // "5/1/1". Numbers shorter than three characters throw here.
-            string pom = BrojRacuna.Substring(0, BrojRacuna.Length - 3);
-            string BrojZaIspis = pom;
-            string Sredstvo1 = "";
-            string ID1;
-            string ID2;
+            string BrojZaIspis = BrojRacuna.Substring(0, BrojRacuna.Length - 3);
+            string SredstvoIspis = "";
+            string JirIspis;
+            string ZkIspis;
             switch (Sredstvo)
             {
                 case "GOTOVINA":
-                    Sredstvo1 = "Novčanice"; break;
+                    SredstvoIspis = "Novčanice"; break;
                 case "TRANSAKCIJSKI RACUN":
-                    Sredstvo1 = "Transakcijski račun"; break;
+                    SredstvoIspis = "Transakcijski račun"; break;
                 case "OSTALO":
-                    Sredstvo1 = "Ostalo"; break;
-                default: Sredstvo1 = "Kartica"; break;
+                    SredstvoIspis = "Ostalo"; break;
+                default: SredstvoIspis = "Kartica"; break;
             }
             // Transaction-account payments print without Jir and protective code unless
             // TransFiskal is set.
             if (Sredstvo == "TRANSAKCIJSKI RACUN" && !Klasa.TransFiskal)
             {
-                ID1 = "";
-                ID2 = "";
+                JirIspis = "";
+                ZkIspis = "";
             }
             else
             {
-                ID1 = "Jir:" + Jir;
-                ID2 = "Zk:" + ZastKod;
+                JirIspis = "Jir:" + Jir;
+                ZkIspis = "Zk:" + ZastKod;
             }
             if ( Ds == null) return;
             if (frmIspis == null || frmIspis.IsDisposed) frmIspis = new FrmIspis();
@@ -497,9 +495,9 @@ namespace Butiga
             param[20] = new ReportParameter("Iznos1", Iznos1);
             param[21] = new ReportParameter("Iznos2", Iznos2);
             param[22] = new ReportParameter("Iznos3", Iznos3);
-            param[23] = new ReportParameter("ZastKod", ID2);
-            param[24] = new ReportParameter("Jir", ID1);
-            param[25] = new ReportParameter("Sredstvo", Sredstvo1);
+            param[23] = new ReportParameter("ZastKod", ZkIspis);
+            param[24] = new ReportParameter("Jir", JirIspis);
+            param[25] = new ReportParameter("Sredstvo", SredstvoIspis);
             param[26] = new ReportParameter("Klauzula", Klauzula);
             param[27] = new ReportParameter("Stopa4", Stopa4);
             param[28] = new ReportParameter("Stopa5", Stopa5);
@@ -512,7 +510,7 @@ namespace Butiga
                 param[33] = new ReportParameter("Ziro", Klasa.Ziro);
                 param[34] = new ReportParameter("IBAN", Klasa.IBAN);
                 param[35] = new ReportParameter("A4Klauzula", Klasa.A4Klauzula);
-                param[36] = new ReportParameter("Obrazac", RRR);
+                param[36] = new ReportParameter("Obrazac", ObrazacIspis);
             }
 
 
