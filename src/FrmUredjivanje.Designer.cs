@@ -26,7 +26,7 @@ namespace Butiga
             this.panel1 = new System.Windows.Forms.Panel();
             this.buttonPregledPoreza = new System.Windows.Forms.Button();
             this.buttonKnjigaPrometa = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonZakljucakPregled = new System.Windows.Forms.Button();
             this.buttonZakljucak = new System.Windows.Forms.Button();
             this.buttonStanjeKase = new System.Windows.Forms.Button();
             this.buttonInkas = new System.Windows.Forms.Button();
@@ -54,8 +54,8 @@ namespace Butiga
             this.buttonKopija = new System.Windows.Forms.Button();
             this.buttonPrimke = new System.Windows.Forms.Button();
             this.panel4 = new System.Windows.Forms.Panel();
-            this.button1Kraj1 = new System.Windows.Forms.Button();
-            this.button1Pomoc1 = new System.Windows.Forms.Button();
+            this.buttonKrajSifra = new System.Windows.Forms.Button();
+            this.buttonPomocSifra = new System.Windows.Forms.Button();
             this.timerKopija = new System.Windows.Forms.Timer(this.components);
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -136,7 +136,7 @@ namespace Butiga
             this.panel1.BackColor = System.Drawing.Color.LightGoldenrodYellow;
             this.panel1.Controls.Add(this.buttonPregledPoreza);
             this.panel1.Controls.Add(this.buttonKnjigaPrometa);
-            this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.buttonZakljucakPregled);
             this.panel1.Controls.Add(this.buttonZakljucak);
             this.panel1.Controls.Add(this.buttonStanjeKase);
             this.panel1.Controls.Add(this.buttonInkas);
@@ -174,15 +174,15 @@ namespace Butiga
             this.buttonKnjigaPrometa.UseVisualStyleBackColor = true;
             this.buttonKnjigaPrometa.Click += new System.EventHandler(this.buttonKnjigaPrometa_Click);
             // 
-            // button1
+            // buttonZakljucakPregled
             // 
-            this.button1.Location = new System.Drawing.Point(7, 661);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(72, 34);
-            this.button1.TabIndex = 23;
-            this.button1.Text = "Pregled\r\n zaključaka";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.buttonZakljucakPregled.Location = new System.Drawing.Point(7, 661);
+            this.buttonZakljucakPregled.Name = "buttonZakljucakPregled";
+            this.buttonZakljucakPregled.Size = new System.Drawing.Size(72, 34);
+            this.buttonZakljucakPregled.TabIndex = 23;
+            this.buttonZakljucakPregled.Text = "Pregled\r\n zaključaka";
+            this.buttonZakljucakPregled.UseVisualStyleBackColor = true;
+            this.buttonZakljucakPregled.Click += new System.EventHandler(this.buttonZakljucakPregled_Click);
             // 
             // buttonZakljucak
             // 
@@ -465,8 +465,8 @@ namespace Butiga
             // panel4
             // 
             this.panel4.BackColor = System.Drawing.Color.Orange;
-            this.panel4.Controls.Add(this.button1Kraj1);
-            this.panel4.Controls.Add(this.button1Pomoc1);
+            this.panel4.Controls.Add(this.buttonKrajSifra);
+            this.panel4.Controls.Add(this.buttonPomocSifra);
             this.panel4.Controls.Add(this.label1);
             this.panel4.Controls.Add(this.buttonDalje);
             this.panel4.Controls.Add(this.textBox1);
@@ -475,25 +475,25 @@ namespace Butiga
             this.panel4.Size = new System.Drawing.Size(1222, 43);
             this.panel4.TabIndex = 13;
             // 
-            // button1Kraj1
+            // buttonKrajSifra
             // 
-            this.button1Kraj1.Location = new System.Drawing.Point(976, 7);
-            this.button1Kraj1.Name = "button1Kraj1";
-            this.button1Kraj1.Size = new System.Drawing.Size(74, 28);
-            this.button1Kraj1.TabIndex = 9;
-            this.button1Kraj1.Text = "&Kraj";
-            this.button1Kraj1.UseVisualStyleBackColor = true;
-            this.button1Kraj1.Click += new System.EventHandler(this.button1Kraj1_Click);
+            this.buttonKrajSifra.Location = new System.Drawing.Point(976, 7);
+            this.buttonKrajSifra.Name = "buttonKrajSifra";
+            this.buttonKrajSifra.Size = new System.Drawing.Size(74, 28);
+            this.buttonKrajSifra.TabIndex = 9;
+            this.buttonKrajSifra.Text = "&Kraj";
+            this.buttonKrajSifra.UseVisualStyleBackColor = true;
+            this.buttonKrajSifra.Click += new System.EventHandler(this.buttonKrajSifra_Click);
             // 
-            // button1Pomoc1
+            // buttonPomocSifra
             // 
-            this.button1Pomoc1.Location = new System.Drawing.Point(605, 7);
-            this.button1Pomoc1.Name = "button1Pomoc1";
-            this.button1Pomoc1.Size = new System.Drawing.Size(74, 28);
-            this.button1Pomoc1.TabIndex = 8;
-            this.button1Pomoc1.Text = "Pomoć";
-            this.button1Pomoc1.UseVisualStyleBackColor = true;
-            this.button1Pomoc1.Click += new System.EventHandler(this.button1Pomoc1_Click);
+            this.buttonPomocSifra.Location = new System.Drawing.Point(605, 7);
+            this.buttonPomocSifra.Name = "buttonPomocSifra";
+            this.buttonPomocSifra.Size = new System.Drawing.Size(74, 28);
+            this.buttonPomocSifra.TabIndex = 8;
+            this.buttonPomocSifra.Text = "Pomoć";
+            this.buttonPomocSifra.UseVisualStyleBackColor = true;
+            this.buttonPomocSifra.Click += new System.EventHandler(this.buttonPomocSifra_Click);
             // 
             // timerKopija
             // 
@@ -554,8 +554,8 @@ namespace Butiga
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Button buttonPrimke;
         private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.Button button1Pomoc1;
-        private System.Windows.Forms.Button button1Kraj1;
+        private System.Windows.Forms.Button buttonPomocSifra;
+        private System.Windows.Forms.Button buttonKrajSifra;
         private System.Windows.Forms.Button buttonKopija;
         private System.Windows.Forms.Timer timerKopija;
         private System.Windows.Forms.Button buttonBrisanjeBaze;
@@ -565,7 +565,7 @@ namespace Butiga
         private System.Windows.Forms.Button buttonZalihe;
         private System.Windows.Forms.Button buttonStanjeKase;
         private System.Windows.Forms.Button buttonZakljucak;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonZakljucakPregled;
         private System.Windows.Forms.Button buttonOnama;
         private System.Windows.Forms.Button buttonKnjigaPrometa;
         private System.Windows.Forms.Button buttonBrisanjeProbe;

@@ -36,8 +36,8 @@ namespace Butiga
         FrmPoreziPregled frmPoreziPregled;
         FrmPrometRacuna frmPrometRacuna;
 
-        int JJ;
-        long GG;
+        int BrojPokusaja;
+        long BrojOtkucaja;
         bool KopiranjeGotovo;
 
         public FrmUredjivanje()
@@ -118,9 +118,9 @@ namespace Butiga
                 using (var veza = new OleDbConnection(Klasa.Veza))
                 {
                     string sqlIns = "Update Konfig Set Admin='123'";
-                    var cmd3 = new OleDbCommand(sqlIns, veza);
+                    var cmd = new OleDbCommand(sqlIns, veza);
                     veza.Open();
-                    cmd3.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     veza.Close();
                 }
                 Klasa.Konfiguracija();
@@ -132,9 +132,9 @@ namespace Butiga
                 using (var veza = new OleDbConnection(Klasa.Veza))
                 {
                     string sqlIns = "Update KonfigFiskal Set Url='https://cis.porezna-uprava.hr:8449/FiskalizacijaService'";
-                    var cmd3 = new OleDbCommand(sqlIns, veza);
+                    var cmd = new OleDbCommand(sqlIns, veza);
                     veza.Open();
-                    cmd3.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     veza.Close();
                 }
                 Klasa.Konfiguracija();
@@ -157,12 +157,12 @@ namespace Butiga
             else
             {
                 MessageBox.Show("Pogrešna šifra. Pokušajte ponovo");
-                JJ++;
-                if (JJ > 2)
+                BrojPokusaja++;
+                if (BrojPokusaja > 2)
                 {
                     MessageBox.Show("Tvornički postavljena šifra je '123'", "UPOZORENJE", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                     MessageBox.Show("Ako ste izgubili ili zaboravili svoju šifru kontaktirajte proizvođača  e-mail: podrska@proizvodjac.example");
-                    JJ = 0;
+                    BrojPokusaja = 0;
                 }
             }
         }
@@ -177,7 +177,7 @@ namespace Butiga
 
         private void FrmUredjivanje_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 SendKeys.Send("{TAB}");
             }
@@ -328,7 +328,7 @@ namespace Butiga
             frmPrimke.WindowState = FormWindowState.Normal;
         }
 
-        private void button1Pomoc1_Click(object sender, EventArgs e)
+        private void buttonPomocSifra_Click(object sender, EventArgs e)
         {
             if (frmPomoc == null || frmPomoc.IsDisposed)
             {
@@ -340,7 +340,7 @@ namespace Butiga
             frmPomoc.WindowState = FormWindowState.Normal;
         }
 
-        private void button1Kraj1_Click(object sender, EventArgs e)
+        private void buttonKrajSifra_Click(object sender, EventArgs e)
         {
             try
             {
@@ -384,10 +384,10 @@ namespace Butiga
 
         private void timerKopija_Tick(object sender, EventArgs e)
         {
-            GG++;
-            if (GG > 1000000)
+            BrojOtkucaja++;
+            if (BrojOtkucaja > 1000000)
             {
-                GG = 1;
+                BrojOtkucaja = 1;
             }
             int k = (Klasa.DatumKopije.Date - DateTime.Now.Date).Days;
             if (k < 0)
@@ -580,7 +580,7 @@ namespace Butiga
             frmZakljucakKase.WindowState = FormWindowState.Normal;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonZakljucakPregled_Click(object sender, EventArgs e)
         {
             if (frmZakljucakPregled == null || frmZakljucakPregled.IsDisposed)
             {
